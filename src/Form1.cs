@@ -193,10 +193,12 @@ namespace DeliciousToEvernote
 				if (valeur)
 				{
 					ListBox1.Items.Add(url);
+					collUrl.Add(url);
 				}
 				else
 				{
 					ListBox1.Items.Remove(url);
+					collUrl.Remove(url);
 				}
 				
 				ToolStripStatusLabel1.Text = ListBox1.Items.Count.ToString() + " lien(s) sélectionné(s)";

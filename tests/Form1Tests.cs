@@ -98,6 +98,7 @@ namespace DeliciousToEvernote.Tests
 				Tick(form, 0, true);
 				Tick(form, 2, true);
 				((Button)form.Controls["Button2"]).PerformClick();
+				Assert.Equal(new object[] { "http://example.com/search?q=mono&lang=fr", "http://example.net/wiki" }, List(form).Items.Cast<object>());
 			});
 			Assert.Contains("Export réussi !", message);
 			string text = File.ReadAllText(enex);
