@@ -104,11 +104,9 @@ namespace DeliciousToEvernote
 				reTitle = new Regex("(HREF=)([\\S\\s^]*?)>([\\S\\s^]*?)</A>");
 				collTitle2 = reTitle.Matches(str);
 				reTitle2 = new Regex("TAGS=\"([\\S\\s^\"]*?)\"");
-				coll = reTitle2.Matches(str);
 				
-				// The three match lists are read with the same index, so the i-th HREF, the i-th
-				// title and the i-th TAGS must belong to the same link. If a link has no TAGS
-				// attribute, the lists fall out of step, or coll[i] goes past the end and throws.
+				// The HREF and title lists are read with the same index; the TAGS of a link are
+				// read from its own title match, since a link may have none.
 				for (i = 0; i <= collHref.Count - 1; i++)
 				{
 					// On ajoute les titres dans le Datagrid
@@ -119,11 +117,19 @@ namespace DeliciousToEvernote
 					sTitle = reTitle.Split(collTitle2[i].Value)[3];
 					
 					// Les tags
-					sTags = reTitle2.Split(coll[i].Value)[1];
+					coll = reTitle2.Matches(collTitle2[i].Value);
+					if (coll.Count > 0)
+					{
+						sTags = reTitle2.Split(coll[0].Value)[1];
+					}
+					else
+					{
+						sTags = "";
+					}
 					sTags = sTags.Replace("_", " ");
 					
 					// La description
-					Regex re = new Regex("(" + Regex.Escape(sTitle) + "</A>\\n<DD>)([\\S\\s^]*?)(\\n<DT>)");
+					Regex re = new Regex("(" + Regex.Escape(sTitle) + "</A>\\n<DD>)([\\S\\s^]*?)(\\n<DT>|\\n</DL>)");
 					MatchCollection c = re.Matches(str);
 					if (c.Count > 0)
 					{
@@ -142,6 +148,12 @@ namespace DeliciousToEvernote
 					sDescription = sDescription.Replace("%po%", "(");
 					sDescription = sDescription.Replace("%pf%", ")");
 					sDescription = sDescription.Replace("%tv%", "|");
+					sUrl = sUrl.Replace("%po%", "(");
+					sUrl = sUrl.Replace("%pf%", ")");
+					sUrl = sUrl.Replace("%tv%", "|");
+					sTags = sTags.Replace("%po%", "(");
+					sTags = sTags.Replace("%pf%", ")");
+					sTags = sTags.Replace("%tv%", "|");
 					
 					// Links with an empty title are left out of the grid. The "check all" button
 					// is still enabled for them.

@@ -153,6 +153,26 @@ namespace DeliciousToEvernote.Tests
 			});
 		}
 
+		[Fact]
+		public void OpenReadsEachLinkOnItsOwn()
+		{
+			string file = Write("links.html",
+				"<DL><p>\n" +
+				"<DT><A HREF=\"http://en.example.org/wiki/Foo_(bar)\" ADD_DATE=\"1290000000\" PRIVATE=\"0\" TAGS=\"wiki\">Foo (bar)</A>\n" +
+				"<DD>About foo\n" +
+				"<DT><A HREF=\"http://example.org/notags\" ADD_DATE=\"1290000001\" PRIVATE=\"0\">No tags here</A>\n" +
+				"<DT><A HREF=\"http://example.net/last\" ADD_DATE=\"1290000002\" PRIVATE=\"0\" TAGS=\"last_one\">Last</A>\n" +
+				"<DD>Last note\n" +
+				"</DL><p>\n");
+			Run(new[] { Choose(file) }, form =>
+			{
+				DataGridView grid = Grid(form);
+				Assert.Equal(new[] { "http://en.example.org/wiki/Foo_(bar)", "http://example.org/notags", "http://example.net/last" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+				Assert.Equal(new[] { "wiki", "", "last one" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value));
+				Assert.Equal(new[] { "About foo", "", "Last note" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Value));
+			});
+		}
+
 		string Write(string name, string content)
 		{
 			string path = Path.Combine(folder, name);
