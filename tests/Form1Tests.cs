@@ -107,6 +107,7 @@ namespace DeliciousToEvernote.Tests
 			Assert.Equal(new[] { "Recherche", "Wiki" }, notes.Select(n => (string)n.Element("title")));
 			Assert.Equal(new[] { "dev", "open source" }, notes[0].Elements("tag").Select(t => (string)t));
 			Assert.Contains("<div>Une note</div>", (string)notes[0].Element("content"));
+			Assert.Matches("^[0-9]{8}T210225Z$", (string)notes[0].Element("created"));
 			Assert.Equal("http://example.net/wiki", (string)notes[1].Element("note-attributes").Element("source-url"));
 		}
 
