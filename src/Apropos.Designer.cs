@@ -7,7 +7,7 @@ namespace DeliciousToEvernote
 	[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
 	public partial class Apropos : System.Windows.Forms.Form
 	{
-		//Required by the Windows Form Designer
+		//NOTE: The following procedure is required by the Windows Form Designer
 		[DebuggerStepThrough()]
 		private void InitializeComponent()
 		{
