@@ -67,8 +67,14 @@ namespace DeliciousToEvernote
 			// Ouvrir le fichier
 			if (OpenFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
-				// On Vide le DataGridView
+				// On Vide le DataGridView et la sélection du fichier précédent
 				DataGridView1.Rows.Clear();
+				ListBox1.Items.Clear();
+				collUrl.Clear();
+				flag_toutCocher = false;
+				Button1.Text = "Tout cocher";
+				Button2.Enabled = false;
+				ToolStripStatusLabel1.Text = "Aucun lien sélectionné";
 				
 				// Lire le fichier
 				sFile = System.IO.Path.GetFullPath(OpenFileDialog1.FileName);

@@ -43,7 +43,8 @@ namespace DeliciousToEvernote.Tests
 		[Fact]
 		public void OpenListsTheLinks()
 		{
-			Run(new[] { Choose(Write("links.html", Export)) }, form =>
+			string other = Write("other.html", "<DL><p>\n<DT><A HREF=\"http://example.org/other\" ADD_DATE=\"1290000000\" PRIVATE=\"0\" TAGS=\"x\">Autre</A>\n</DL><p>\n");
+			Run(new[] { Choose(Write("links.html", Export)), Choose(other) }, form =>
 			{
 				DataGridView grid = Grid(form);
 				Assert.Equal(new[] { "Url", "Titre", "Tags", "Note", "Importer" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
@@ -51,6 +52,16 @@ namespace DeliciousToEvernote.Tests
 				Assert.Equal(new object[] { "http://example.com/search?q=mono&lang=fr", "Recherche", "dev,open source", "Une note", null }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
 				Assert.Equal("Autre note", grid.Rows[1].Cells[3].Value);
 				Assert.True(form.Controls["Button1"].Enabled);
+				// Un autre fichier, ouvert après avoir tout coché, repart d'une sélection vide
+				((Button)form.Controls["Button1"]).PerformClick();
+				Menu(form, "Fichier", "Ouviir un fichier Delicious...");
+				Assert.Equal(1, grid.Rows.Count);
+				Assert.Empty(List(form).Items);
+				Assert.Equal("Aucun lien sélectionné", Status(form));
+				Assert.Equal("Tout cocher", form.Controls["Button1"].Text);
+				Assert.False(form.Controls["Button2"].Enabled);
+				((Button)form.Controls["Button1"]).PerformClick();
+				Assert.Equal(true, grid.Rows[0].Cells[4].Value);
 			});
 		}
 
