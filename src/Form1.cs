@@ -111,8 +111,8 @@ namespace DeliciousToEvernote
 				collTitle2 = reTitle.Matches(str);
 				reTitle2 = new Regex("TAGS=\"([\\S\\s^\"]*?)\"");
 				
-				// The HREF and title lists are read with the same index; the TAGS of a link are
-				// read from its own title match, since a link may have none.
+				// The HREF and title lists are read with the same index; the TAGS and the note of a
+				// link are read from its own title match, since a link may have none.
 				for (i = 0; i <= collHref.Count - 1; i++)
 				{
 					// On ajoute les titres dans le Datagrid
@@ -135,7 +135,7 @@ namespace DeliciousToEvernote
 					sTags = sTags.Replace("_", " ");
 					
 					// La description
-					Regex re = new Regex("(" + Regex.Escape(sTitle) + "</A>\\n<DD>)([\\S\\s^]*?)(\\n<DT>|\\n</DL>)");
+					Regex re = new Regex("(" + Regex.Escape(collTitle2[i].Value) + "\\n<DD>)([\\S\\s^]*?)(\\n<DT>|\\n</DL>)");
 					MatchCollection c = re.Matches(str);
 					if (c.Count > 0)
 					{

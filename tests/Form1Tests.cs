@@ -172,8 +172,8 @@ namespace DeliciousToEvernote.Tests
 				"<DL><p>\n" +
 				"<DT><A HREF=\"http://en.example.org/wiki/Foo_(bar)\" ADD_DATE=\"1290000000\" PRIVATE=\"0\" TAGS=\"wiki\">Foo (bar)</A>\n" +
 				"<DD>About foo\n" +
-				"<DT><A HREF=\"http://example.org/notags\" ADD_DATE=\"1290000001\" PRIVATE=\"0\">No tags here</A>\n" +
-				"<DT><A HREF=\"http://example.net/last\" ADD_DATE=\"1290000002\" PRIVATE=\"0\" TAGS=\"last_one\">Last</A>\n" +
+				"<DT><A HREF=\"http://example.org/notags\" ADD_DATE=\"1290000001\" PRIVATE=\"0\">Note</A>\n" +
+				"<DT><A HREF=\"http://example.net/last\" ADD_DATE=\"1290000002\" PRIVATE=\"0\" TAGS=\"last_one\">Last Note</A>\n" +
 				"<DD>Last note\n" +
 				"</DL><p>\n");
 			Run(new[] { Choose(file) }, form =>
