@@ -238,17 +238,13 @@ namespace DeliciousToEvernote
 		//
 		private void Button1_Click(object sender, System.EventArgs e)
 		{
-			// Déclaration des variables
-			DataGridViewRow dr;
-
 			// flag_toutCocher switches between checking and unchecking every row. Each change goes
 			// through dataGridView1_CellValueChanged, which updates the list and the export
 			// button.
 			if (! flag_toutCocher)
 			{
-				foreach (DataGridViewRow dr_loopVariable in DataGridView1.Rows)
+				foreach (DataGridViewRow dr in DataGridView1.Rows)
 				{
-					dr = dr_loopVariable;
 					dr.Cells[4].Value = true;
 				}
 				flag_toutCocher = true;
@@ -257,9 +253,8 @@ namespace DeliciousToEvernote
 			}
 			else
 			{
-				foreach (DataGridViewRow dr_loopVariable in DataGridView1.Rows)
+				foreach (DataGridViewRow dr in DataGridView1.Rows)
 				{
-					dr = dr_loopVariable;
 					dr.Cells[4].Value = false;
 				}
 				flag_toutCocher = false;
