@@ -297,19 +297,17 @@ namespace DeliciousToEvernote
 						if (Operators.ConditionalCompareObjectEqual(dr.Cells[4].Value, true, false))
 						{
 							string s;
-							// The note title comes from column 1 (Titre), and the source URL comes
-							// from column 0 (Url).
-							string sUrl = Conversions.ToString(dr.Cells[1].Value);
-							string sUNote = Conversions.ToString(dr.Cells[0].Value);
+							string sTitle = Conversions.ToString(dr.Cells[1].Value);
+							string sUrl = Conversions.ToString(dr.Cells[0].Value);
 							string sNote = Conversions.ToString(dr.Cells[3].Value);
 							// Only ampersands are escaped, and only in the source URL. The title
 							// and the note are written as they stand.
-							sUNote = sUNote.Replace("&", "&amp;");
-							file.WriteLine("<note><title>" + sUrl + "</title><content><![CDATA[<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
+							sUrl = sUrl.Replace("&", "&amp;");
+							file.WriteLine("<note><title>" + sTitle + "</title><content><![CDATA[<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
 							file.WriteLine("<!DOCTYPE en-note SYSTEM \"http://xml.evernote.com/pub/enml2.dtd\">");
 							file.WriteLine("");
 							s = "<en-note style=\"word-wrap: break-word; -webkit-nbsp-mode: space; -webkit-line-break: after-white-space;\">\n";
-							s = s + sUrl + "\n";
+							s = s + sTitle + "\n";
 							if (sNote != "")
 							{
 								s = s + "<div>" + sNote + "</div>";
@@ -329,7 +327,7 @@ namespace DeliciousToEvernote
 								}
 							}
 							
-							s = s + sTag + "<note-attributes><source-url>" + sUNote + "</source-url></note-attributes></note>";
+							s = s + sTag + "<note-attributes><source-url>" + sUrl + "</source-url></note-attributes></note>";
 							file.WriteLine(s);
 						}
 					}
