@@ -46,11 +46,11 @@ namespace DeliciousToEvernote
 			string str;				// Le contenu du fichier
 			Regex reHref;				// Regex Url
 			Regex reTitle;				// Regex titre du lien
-			Regex reTitle2;			// Regex titre secondaire
+			Regex reTags;				// Regex des tags
 			String sUrl, sTitle, sTags, sDescription, sFile;
 			MatchCollection collHref;		// Collection des liens (Url)
 			MatchCollection collTitle2;	// Collection des titres
-			MatchCollection coll;
+			MatchCollection collTags;		// Collection des tags d'un lien
 			DataGridViewCheckBoxColumn chkbox;
 			int i;
 			
@@ -109,7 +109,7 @@ namespace DeliciousToEvernote
 				// Trouver les titres
 				reTitle = new Regex("(HREF=)([\\S\\s^]*?)>([\\S\\s^]*?)</A>");
 				collTitle2 = reTitle.Matches(str);
-				reTitle2 = new Regex("TAGS=\"([\\S\\s^\"]*?)\"");
+				reTags = new Regex("TAGS=\"([\\S\\s^\"]*?)\"");
 				
 				// The HREF and title lists are read with the same index; the TAGS and the note of a
 				// link are read from its own title match, since a link may have none.
@@ -119,14 +119,14 @@ namespace DeliciousToEvernote
 					sUrl = reHref.Split(collHref[i].Value)[1];
 					// Regex.Split keeps captured groups in its result. Splitting a full match of
 					// reTitle gives ["", "HREF=", attributes, title, ""], so index 3 is the link
-					// text. In the same way, index 1 of reHref and reTitle2 is the quoted value.
+					// text. In the same way, index 1 of reHref and reTags is the quoted value.
 					sTitle = reTitle.Split(collTitle2[i].Value)[3];
 					
 					// Les tags
-					coll = reTitle2.Matches(collTitle2[i].Value);
-					if (coll.Count > 0)
+					collTags = reTags.Matches(collTitle2[i].Value);
+					if (collTags.Count > 0)
 					{
-						sTags = reTitle2.Split(coll[0].Value)[1];
+						sTags = reTags.Split(collTags[0].Value)[1];
 					}
 					else
 					{
