@@ -147,7 +147,7 @@ namespace DeliciousToEvernote
 					}
 					
 					// On remet les caractères spéciaux
-					sTitle = Strings.Replace(sTitle, "&#039;", "'", 1, -1, CompareMethod.Binary);
+					sTitle = Strings.Replace(sTitle, "&#039;", "'");
 					sTitle = sTitle.Replace("%po%", "(");
 					sTitle = sTitle.Replace("%pf%", ")");
 					sTitle = sTitle.Replace("%tv%", "|");
@@ -320,7 +320,7 @@ namespace DeliciousToEvernote
 								// Tags are split on commas into one tag element each. Underscores
 								// were already turned into spaces when the file was read, so "a_b"
 								// is exported as "a b".
-								string[] t1 = Strings.Split(sTags, ",", -1, CompareMethod.Binary);
+								string[] t1 = Strings.Split(sTags, ",");
 								foreach (string t in t1)
 								{
 									sTag = sTag + "<tag>" + t + "</tag>";
