@@ -12,7 +12,7 @@ using Xunit;
 namespace DeliciousToEvernote.Tests
 {
 	//
-	//* Les tâches de shared/JOBS.md, jouées sur le programme lancé par son Main
+	//* Les tâches du programme, jouées sur le programme lancé par son Main
 	//
 	public class Form1Tests
 	{
